@@ -1,0 +1,1 @@
+<%@ Application Inherits="InfragisticsMvcApp1.MvcApplication" Language="C#" %>
