@@ -5,11 +5,12 @@ root=$(cd "$(dirname "$0")/.." && pwd)
 port=${TEST_PORT:-8181}
 url=http://127.0.0.1:$port
 log=$(mktemp)
-dotnet build "$root/src/InfragisticsMvcApp1.csproj" -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+# start.sh builds the site first; a failed build ends it, and its log is shown below.
 PORT=$port "$root/start.sh" > "$log" 2>&1 &
-trap 'kill $!; wait; rm -f "$log"' EXIT
+server=$!
+trap 'kill $server 2>/dev/null; wait; rm -f "$log"' EXIT
 # Wait for the first page: Mono compiles the views on the first request.
-for i in $(seq 90); do curl -sf -m 120 -o /dev/null "$url/" && break; sleep 1; done
+for i in $(seq 90); do curl -sf -m 120 -o /dev/null "$url/" && break; kill -0 $server 2>/dev/null || break; sleep 1; done
 
 passed=0 failed=0
 # check NAME PATTERN CURL-ARGS...: the answer, on one line, must match the extended regex PATTERN.
