@@ -13,14 +13,14 @@ namespace InfragisticsMvcApp1.Controllers
         /// An unchecked checkbox is not posted at all, so ckbValueVB is null unless the box was
         /// checked.
         /// </summary>
-        public ActionResult GetDatePickerDateUsingFormCollection(FormCollection form2)
+        public ActionResult GetDatePickerDateUsingFormCollection(FormCollection form)
         {
             //NOTE: When the form input name on the HTML view is "datePickerWithInputName", the IgniteUI WebDatePicker expects a View model property called datePickerWithInputName 
             // to put the date value into the View model. For this example datePickerWithInputName will be placed into the ViewBag
             ViewBag.dpValueVB = Request.Form["datePickerWithInputName"];
 
             //NOTE: The WebCheckbox is the same as the HTML checkbox and will submit the value "on" when checked.
-            ViewBag.ckbValueVB = form2["Ckbx1"];
+            ViewBag.ckbValueVB = form["Ckbx1"];
 
             return View();
         }
